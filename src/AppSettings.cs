@@ -1,0 +1,48 @@
+namespace Obsalin
+{
+    public class AppSettings
+    {
+        public string PhoneFormat { get; set; }
+
+        public string FilterPhoneInitial { get; set; }
+
+        public string Username { get; set; }
+
+        public string Password { get; set; }
+
+        public bool IsSaveOnlyHasPhone { get; set; }
+
+        public int IntervalListMin { get; set; }
+
+        public int IntervalListMax { get; set; }
+
+        public int IntervalNextPageMin { get; set; }
+
+        public int IntervalNextPageMax { get; set; }
+
+        public int IntervalDetailMin { get; set; }
+
+        public int IntervalDetailMax { get; set; }
+      
+        public string FilterUrls { get; set; }
+
+
+        public AppSettings()
+        {
+            Username = "";
+            Password = "";
+            PhoneFormat = global::Module1.SERT("", 451807245);
+            FilterPhoneInitial = global::Module1.SERT("컌컆컍", 507825908);
+            IsSaveOnlyHasPhone = false;
+            IntervalListMin = 1;
+            IntervalListMax = 5;
+            IntervalNextPageMin = 1;
+            IntervalNextPageMax = 5;
+            IntervalDetailMin = 1;
+            IntervalDetailMax = 5;
+            FilterUrls = global::Module1.SERT("", 963427276);
+
+
+        }
+    }
+}
