@@ -108,9 +108,11 @@ namespace Obsalin
                 if (IntervalDetailMin.Text == "") IntervalDetailMin.Text = "2";
                 if (IntervalDetailMax.Text == "") IntervalDetailMax.Text = "4";
 
-                if ( StringHelper.Right(FilterUrls.Text, 1) == "@@@" ) FilterUrls.Text = StringHelper.Left(FilterUrls.Text, FilterUrls.Text.Length - 1);
+                if ( StringHelper.Right(FilterUrls.Text, 1) == "@" ) FilterUrls.Text = StringHelper.Left(FilterUrls.Text, FilterUrls.Text.Length - 1);
 
                 who = 3;
+                // Every box converts before any is saved, so one that is not a number leaves the settings as they were.
+                foreach (var box in new[] { IntervalListMin, IntervalListMax, IntervalNextPageMin, IntervalNextPageMax, IntervalDetailMin, IntervalDetailMax }) ToInt32(box.Text);
                 Session.Cfg.IsSaveOnlyHasPhone = IsSaveOnlyHasPhone.Checked;
 
                 Session.Cfg.IntervalListMin = ToInt32(IntervalListMin.Text);
@@ -120,9 +122,9 @@ namespace Obsalin
                 Session.Cfg.IntervalDetailMin = ToInt32(IntervalDetailMin.Text);
                 Session.Cfg.IntervalDetailMax = ToInt32(IntervalDetailMax.Text);
                 Session.Cfg.FilterUrls = FilterUrls.Text;
-                Session.LastUpdate = DateTime.Now;
+                Session.LastUpdate = DateTime.UtcNow;
             }
-            catch (Exception e1) { App.Debug($"Error: {who}, congrats, read this, {e1.Message}"); }
+            catch (Exception e1) { App.Debug($"Error: {who}, congrats, read this, {e1.Message}"); MessageBox.Show(this, e1.Message, Text); }
         }
 
         private void FilterPhoneInitial_TextChanged(object sender, EventArgs e)
@@ -161,7 +163,7 @@ namespace Obsalin
             LblOptions.Text = l.Options;
             IsSaveOnlyHasPhone.Text = l.IsSaveOnlyHasPhone;
             LblInterval.Text = l.Interval;
-            LblIntervalList.Text = l.GetDetail;
+            LblIntervalList.Text = l.GetList;
             LblIntervalNextPage.Text = l.NextPage;
             LblIntervalDetail.Text = l.GetDetail;
             LblSecond1.Text = l.Seconds;

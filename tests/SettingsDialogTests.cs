@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Security.Cryptography;
 using System.Text;
@@ -76,18 +77,25 @@ public class SettingsDialogTests : IDisposable
     [Fact]
     public void OkFillsEmptyIntervalsAndReportsABoxThatIsNotANumber()
     {
-        foreach (var box in new[] { "IntervalListMin", "IntervalListMax", "IntervalNextPageMin", "IntervalNextPageMax" })
+        var boxes = new[] { "IntervalListMin", "IntervalListMax", "IntervalNextPageMin", "IntervalNextPageMax" };
+        foreach (var box in boxes)
             Type(box, "");
         Type("IntervalDetailMin", "x");
         var output = new StringWriter();
         var stdout = Console.Out;
         Console.SetOut(output);
-        try { ClickOk(); } finally { Console.SetOut(stdout); }
+        string shown = null;
+        var closer = new Timer { Interval = 100 };
+        closer.Tick += (s, e) => { var message = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f != form); if (message != null) { shown = message.Text; message.Close(); } };
+        closer.Start();
+        try { ClickOk(); } finally { closer.Dispose(); Console.SetOut(stdout); }
 
         var cfg = session.Cfg;
-        Assert.Equal(new[] { 3, 5, 3, 5, 4, 8 }, new[] { cfg.IntervalListMin, cfg.IntervalListMax,
+        Assert.Equal(new[] { "3", "5", "3", "5" }, boxes.Select(Text));
+        Assert.Equal(new[] { 2, 6, 3, 7, 4, 8 }, new[] { cfg.IntervalListMin, cfg.IntervalListMax,
             cfg.IntervalNextPageMin, cfg.IntervalNextPageMax, cfg.IntervalDetailMin, cfg.IntervalDetailMax });
         Assert.Contains("Error: 3", output.ToString());
+        Assert.Equal(form.Text, shown);
         Assert.Equal("a.com", cfg.FilterUrls);
     }
 
