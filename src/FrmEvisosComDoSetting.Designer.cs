@@ -58,7 +58,7 @@ namespace Obsalin
             FilterUrls = Add(TabFilters, new UITextBox { Multiline = true, ScrollBars = ScrollBars.Vertical }, 10, 130, 550);
             FilterUrls.Height = 190;
 
-            Load += FrmInstagramSetting_Load;
+            Load += FrmEvisosComDoSetting_Load;
             PhoneFormat.SelectedIndexChanged += PhoneFormat_SelectedIndexChanged;
             FilterPhoneInitial.TextChanged += FilterPhoneInitial_TextChanged;
             IsSaveOnlyHasPhone.CheckedChanged += IsSaveOnlyHasPhone_CheckedChanged;

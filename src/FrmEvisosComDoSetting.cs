@@ -72,7 +72,7 @@ namespace Obsalin
             if(SdhInit) SetFilterPhoneInitial();
         }
 
-        private void FrmInstagramSetting_Load(object sender, EventArgs e)
+        private void FrmEvisosComDoSetting_Load(object sender, EventArgs e)
         {
             SetCfg(Session.Cfg);
 
