@@ -183,13 +183,13 @@ namespace Obsalin
                 FilterPhoneInitial.Text = FilterPhoneInitial.Text.Replace(".", "");
                 Session.Cfg.FilterPhoneInitial = FilterPhoneInitial.Text;
                 string 
-                    env = "#"
-                    , nivida="@"
+                    wildcard = "#"
+                    , separator = "@"
                     ;
                 if ( !string.IsNullOrEmpty(PhoneFormat.Text)
                     && !string.IsNullOrEmpty(FilterPhoneInitial.Text) )
                 {
-                    string stpl = StringHelper.GetBetween(PhoneFormat.Text, "{", "}");
+                    string prefix = StringHelper.GetBetween(PhoneFormat.Text, "{", "}");
 
                     if (!string.IsNullOrEmpty(FilterPhoneInitial.Text))
                     {
@@ -198,7 +198,7 @@ namespace Obsalin
 
                         foreach (string spl in splits)
                         {
-                            lst.Add(stpl + spl + env + nivida);
+                            lst.Add(prefix + spl + wildcard + separator);
                         }
 
                         r = string.Join("", lst);
