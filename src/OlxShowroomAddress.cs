@@ -12,7 +12,7 @@ namespace Obsalin
 		/// Pincode
 		/// </summary>
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-		private System.String ra;
+		private System.String _pincode;
 
 
 		/// <summary>
@@ -20,8 +20,8 @@ namespace Obsalin
 		/// </summary>
 		public System.String Pincode
 		{
-			get => ra;
-			set => ra = value;
+			get => _pincode;
+			set => _pincode = value;
 		}
 
 
@@ -29,12 +29,12 @@ namespace Obsalin
 		/// AddressLine1
 		/// </summary>
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-		private System.String rb;
+		private System.String _addressLine1;
 		
 		public System.String addressLine1
 		{
-			get => rb;
-			set => rb = value;
+			get => _addressLine1;
+			set => _addressLine1 = value;
 		}
 		
 
@@ -42,12 +42,12 @@ namespace Obsalin
 		/// AddressLine2
 		/// </summary>
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-		private System.String rc;
+		private System.String _addressLine2;
 		
 		public System.String addressLine2
 		{
-			get => rc;
-			set => rc = value;
+			get => _addressLine2;
+			set => _addressLine2 = value;
 		}
 		
 
@@ -55,12 +55,12 @@ namespace Obsalin
 		/// Locality
 		/// </summary>
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-		private System.String rd;
+		private System.String _locality;
 		
 		public System.String locality
 		{
-			get => rd;
-			set => rd = value;
+			get => _locality;
+			set => _locality = value;
 		}
 		
 
@@ -68,12 +68,12 @@ namespace Obsalin
 		/// City
 		/// </summary>
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-		private System.String re;
+		private System.String _city;
 		
 		public System.String city
 		{
-			get => re;
-			set => re = value;
+			get => _city;
+			set => _city = value;
 		}
 		
 
@@ -81,12 +81,12 @@ namespace Obsalin
 		/// State
 		/// </summary>
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-		private System.String rf;
+		private System.String _state;
 		
 		public System.String state
 		{
-			get => rf;
-			set => rf = value;
+			get => _state;
+			set => _state = value;
 		}
 		
 
@@ -94,7 +94,7 @@ namespace Obsalin
 		/// Latitude
 		/// </summary>
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-		private System.String rg;
+		private System.String _latitude;
 		
 		/// <summary>
 		/// Text, not numbers: no range check or parsing happens here, so conversion and its culture
@@ -102,8 +102,8 @@ namespace Obsalin
 		/// </summary>
 		public System.String latitude
 		{
-			get => rg;
-			set => rg = value;
+			get => _latitude;
+			set => _latitude = value;
 		}
 		
 
@@ -111,12 +111,12 @@ namespace Obsalin
 		/// Longitude
 		/// </summary>
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-		private System.String rh;
+		private System.String _longitude;
 		
 		public System.String longitude
 		{
-			get => rh;
-			set => rh = value;
+			get => _longitude;
+			set => _longitude = value;
 		}
 	}
 }

@@ -12,13 +12,13 @@ namespace Obsalin
 		/// Image External Id.
 		/// </summary>
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-		private System.String qw;
+		private System.String _externalId;
 
 		
 		public System.String external_id
 		{
-			get => qw;
-			set => qw = value;
+			get => _externalId;
+			set => _externalId = value;
 		}
 
 
@@ -26,12 +26,12 @@ namespace Obsalin
 		/// Image Height
 		/// </summary>
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-		private System.Int32 qx;
+		private System.Int32 _height;
 		
 		public System.Int32 height
 		{
-			get => qx;
-			set => qx = value;
+			get => _height;
+			set => _height = value;
 		}
 		
 
@@ -39,15 +39,15 @@ namespace Obsalin
 		/// Image Id.
 		/// </summary>
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-		private System.Int64 qy;
+		private System.Int64 _id;
 		
 		/// <summary>
 		/// Int64, so ids past the Int32 range still fit.
 		/// </summary>
 		public System.Int64 id
 		{
-			get => qy;
-			set => qy = value;
+			get => _id;
+			set => _id = value;
 		}
 		
 
@@ -55,12 +55,12 @@ namespace Obsalin
 		/// Image Url.
 		/// </summary>
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-		private System.String qz;
+		private System.String _url;
 		
 		public System.String url
 		{
-			get => qz;
-			set => qz = value;
+			get => _url;
+			set => _url = value;
 		}
 	}
 }
